@@ -1,0 +1,1 @@
+<%@ Application Inherits="RalteVex.Plugin.MvcApplication" Language="C#" %>
