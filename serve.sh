@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
-# Builds the site and serves the site at http://127.0.0.1:PORT/ (PORT is $1, 8080 by default):
+# Builds both parts and serves the site at http://127.0.0.1:PORT/ (PORT is $1, 8080 by default):
 # nginx on PORT hands every request to fastcgi-mono-server4 on PORT+1. Ctrl-C stops both.
 set -e
 cd "$(dirname "$0")"
 port=${1:-8080}
 site=$PWD/001_RalteVexPlugin
-dotnet build 001_RalteVexPlugin
+dotnet build 002_RalteVexPluginAlbum
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF
 daemon off;
