@@ -20,21 +20,21 @@ namespace RalteVex.Plugin.Album
         public override void SetupExtensions(IMvcPluginApplication app)
         {
             base.SetupExtensions(app);
-            PluginMenu backmenu = new PluginMenu();
+            PluginMenu albumMenu = new PluginMenu();
             // The two entries differ only in MenuType (1 and 2) and point to the two controllers
             // in this add-on.
-            backmenu.MenuText = "相册";
-            backmenu.MenuUrl = "/Album";
-            backmenu.MenuType = 1;
-            backmenu.MenuOrder = 1;
-            DefineMenuItem(backmenu);
+            albumMenu.MenuText = "相册";
+            albumMenu.MenuUrl = "/Album";
+            albumMenu.MenuType = 1;
+            albumMenu.MenuOrder = 1;
+            DefineMenuItem(albumMenu);
 
-            PluginMenu menu = new PluginMenu();
-            menu.MenuText = "相册管理";
-            menu.MenuUrl = "/ManageAlbum";
-            menu.MenuType = 2;
-            menu.MenuOrder = 1;
-            DefineMenuItem(menu);
+            PluginMenu manageMenu = new PluginMenu();
+            manageMenu.MenuText = "相册管理";
+            manageMenu.MenuUrl = "/ManageAlbum";
+            manageMenu.MenuType = 2;
+            manageMenu.MenuOrder = 1;
+            DefineMenuItem(manageMenu);
         }
     }
 }

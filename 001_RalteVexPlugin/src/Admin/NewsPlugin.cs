@@ -18,14 +18,14 @@ namespace RalteVex.Plugin.Admin
         {
             base.SetupExtensions(app);
 
-            PluginMenu q = new PluginMenu();
-            q.MenuText = "News";
-            q.MenuUrl = "/News";
+            PluginMenu menu = new PluginMenu();
+            menu.MenuText = "News";
+            menu.MenuUrl = "/News";
             // Site-level entry at order 0, pointing at the NewsController Index action through
             // "/News".
-            q.MenuType = MenuType.SiteLevel;
-            q.MenuOrder = 0;
-            base.DefineMenuItem(q);
+            menu.MenuType = MenuType.SiteLevel;
+            menu.MenuOrder = 0;
+            base.DefineMenuItem(menu);
         }
     }
 }

@@ -20,8 +20,8 @@ namespace RalteVex.Plugin.Album.Controllers
         {
             List<AppPluginModels> pluginmodels = new List<AppPluginModels>();
             Dictionary<string, AppAssembly> appassemblys = new Dictionary<string, AppAssembly>();
-            var services = BaseMvcPluginApplication.Instance;
-            foreach (var item in services.Plugins)
+            var application = BaseMvcPluginApplication.Instance;
+            foreach (var item in application.Plugins)
             {
                 var pdata = item;
                 var pmodel = new AppPluginModels { Id = pdata.Metadata.Id, Name = pdata.Metadata.Name, ParentId = pdata.Metadata.ParentId, Description = pdata.Metadata.Description, Plugin = pdata.Value };

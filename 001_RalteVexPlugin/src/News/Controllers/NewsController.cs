@@ -18,7 +18,7 @@ namespace RalteVex.Plugin.News.Controllers
         public ActionResult Index()
         {
             List<AppPluginModels> plugins = new List<AppPluginModels>();
-            Dictionary<string, AppAssembly> asebmlies = new Dictionary<string, AppAssembly>();
+            Dictionary<string, AppAssembly> assemblies = new Dictionary<string, AppAssembly>();
             BaseMvcPluginApplication application = BaseMvcPluginApplication.Instance;
             foreach (var p in application.Plugins)
             {
@@ -49,7 +49,7 @@ namespace RalteVex.Plugin.News.Controllers
                     string assemblyCodeBase = pluginAssembly.CodeBase;
                     // Assembly info is cached per code base, so extensions from the same library
                     // share one AppAssembly instance.
-                    if (!asebmlies.ContainsKey(assemblyCodeBase))
+                    if (!assemblies.ContainsKey(assemblyCodeBase))
                     {
                         // Stays the current time if the file date cannot be read, for example when
                         // the assembly has no on-disk location.
@@ -64,7 +64,7 @@ namespace RalteVex.Plugin.News.Controllers
                         catch (Exception)
                         {
                         }
-                        asebmlies[assemblyCodeBase]= info = new AppAssembly()
+                        assemblies[assemblyCodeBase]= info = new AppAssembly()
                         {
                             Name = pluginAssembly.ManifestModule.Name,
                             CodeBase = pluginAssembly.CodeBase,
@@ -72,7 +72,7 @@ namespace RalteVex.Plugin.News.Controllers
                             Date = assemblyBuildDate.ToString()
                         };
                     }
-                    else info = asebmlies[assemblyCodeBase];
+                    else info = assemblies[assemblyCodeBase];
                     model.AssemblyInfo = info;
                 }
             }
