@@ -25,7 +25,7 @@ namespace RalteVex.Plugin.Album
             // in this add-on.
             albumMenu.MenuText = "相册";
             albumMenu.MenuUrl = "/Album";
-            albumMenu.MenuType = 1;
+            albumMenu.MenuType = MenuType.SiteLevel;
             albumMenu.MenuOrder = 1;
             DefineMenuItem(albumMenu);
 
