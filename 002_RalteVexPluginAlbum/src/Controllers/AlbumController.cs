@@ -21,9 +21,8 @@ namespace RalteVex.Plugin.Album.Controllers
             List<AppPluginModels> pluginmodels = new List<AppPluginModels>();
             Dictionary<string, AppAssembly> appassemblys = new Dictionary<string, AppAssembly>();
             var application = BaseMvcPluginApplication.Instance;
-            foreach (var item in application.Plugins)
+            foreach (var pdata in application.Plugins)
             {
-                var pdata = item;
                 var pmodel = new AppPluginModels { Id = pdata.Metadata.Id, Name = pdata.Metadata.Name, ParentId = pdata.Metadata.ParentId, Description = pdata.Metadata.Description, Plugin = pdata.Value };
                 pluginmodels.Add(pmodel);
                 if (!string.IsNullOrWhiteSpace(pmodel.ParentId))
@@ -43,7 +42,7 @@ namespace RalteVex.Plugin.Album.Controllers
                     var assembly = pdata.Value.GetType().Assembly;
                     // Keyed by code base so add-ons sharing one assembly share one AppAssembly and
                     // read its file only once.
-                    String key = assembly.CodeBase as string;
+                    String key = assembly.CodeBase;
                     if (!appassemblys.ContainsKey(key))
                     {
                         // Falls back to the current time when the file date cannot be read, for
@@ -60,7 +59,7 @@ namespace RalteVex.Plugin.Album.Controllers
                         appassemblys[key] = appasb = new AppAssembly
                          {
                              Name = assembly.ManifestModule.Name,
-                             CodeBase = assembly.CodeBase as string,
+                             CodeBase = assembly.CodeBase,
                              Version = assembly.GetName().Version.ToString(),
                              Date = date.ToString()
                          };
