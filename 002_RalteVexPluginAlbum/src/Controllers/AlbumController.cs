@@ -19,7 +19,7 @@ namespace RalteVex.Plugin.Album.Controllers
         public ActionResult Index()
         {
             List<AppPluginModels> pluginmodels = new List<AppPluginModels>();
-            Dictionary<string, AppAssembly> appassemblys = new Dictionary<string, AppAssembly>();
+            Dictionary<string, AppAssembly> appAssemblies = new Dictionary<string, AppAssembly>();
             var application = BaseMvcPluginApplication.Instance;
             foreach (var pdata in application.Plugins)
             {
@@ -43,7 +43,7 @@ namespace RalteVex.Plugin.Album.Controllers
                     // Keyed by code base so add-ons sharing one assembly share one AppAssembly and
                     // read its file only once.
                     String key = assembly.CodeBase;
-                    if (!appassemblys.ContainsKey(key))
+                    if (!appAssemblies.ContainsKey(key))
                     {
                         // Falls back to the current time when the file date cannot be read, for
                         // example when Location is empty for an in-memory assembly.
@@ -56,7 +56,7 @@ namespace RalteVex.Plugin.Album.Controllers
                         catch { }
 
                         // Date is stored as text in the server's current culture format.
-                        appassemblys[key] = appasb = new AppAssembly
+                        appAssemblies[key] = appasb = new AppAssembly
                          {
                              Name = assembly.ManifestModule.Name,
                              CodeBase = assembly.CodeBase,
@@ -65,7 +65,7 @@ namespace RalteVex.Plugin.Album.Controllers
                          };
                     }
                     else
-                        appasb = appassemblys[key];
+                        appasb = appAssemblies[key];
                     pmodel.AssemblyInfo = appasb;
                 }
             }
