@@ -4,8 +4,8 @@
 set -e
 cd "$(dirname "$0")"
 port=${1:-8080}
-site=$PWD/001_RalteVexPlugin
-dotnet build 002_RalteVexPluginAlbum
+site=$PWD/RalteVex.Plugin
+dotnet build RalteVex.Plugin.Album
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF
 daemon off;

@@ -17,7 +17,7 @@ namespace RalteVex.Plugin.Tests
     public class SiteTests
     {
         public static readonly string Site =
-            Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_RalteVexPlugin/"));
+            Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../RalteVex.Plugin/"));
 
         /// <summary>Creates the application as the site's Application_Start does, from the site's bin/.</summary>
         public static BaseMvcPluginApplication StartSite()
